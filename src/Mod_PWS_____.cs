@@ -1,9 +1,22 @@
+using System;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
 namespace PwsUpServ {
 	[StandardModule]
 	internal sealed class Mod_PWS更新管理員 {
+		[STAThread]
+		public static void Main(string[] args) {
+			if (PrevInstance()) {
+				MsgBoxA("程式已在執行中！");
+				return;
+			}
+			// All the finding comes before any closing: under Mono a killed process's name can't be read.
+			foreach (int ProcessID in Array.ConvertAll(args, Mod關閉執行中程式.ShowProcess)) {
+				Mod關閉執行中程式.CloseProcess(ProcessID);
+			}
+		}
+
 		public static void MsgBoxA(string Message, string Title = "訊息") {
 			frm公用對話方塊 frm公用對話方塊1 = PwsUpServ.My.MyProject.Forms.frm公用對話方塊;
 			frm公用對話方塊1.TextMessage.Text = Message;
