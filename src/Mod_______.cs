@@ -42,16 +42,17 @@ namespace PwsUpServ {
 				// Zero is the not-found result of ShowProcess, so nothing is closed.
 				if (ProcessID != 0) {
 					try {
-						Process processById = Process.GetProcessById(ProcessID);
-						processById.Kill();
-						// Kill only requests termination; waiting ensures the process has exited
-						// before returning.
-						processById.WaitForExit();
+						using (Process processById = Process.GetProcessById(ProcessID)) {
+							processById.Kill();
+							// Kill only requests termination; waiting ensures the process has exited
+							// before returning.
+							processById.WaitForExit();
+						}
 					}
-					catch (NullReferenceException nullReferenceException){
-						ProjectData.SetProjectError((Exception)nullReferenceException);
-						NullReferenceException nullReferenceException1 = nullReferenceException;
-						System.Windows.Forms.MessageBox.Show(nullReferenceException1.Message);
+					catch (Exception exception){
+						ProjectData.SetProjectError(exception);
+						Exception exception1 = exception;
+						System.Windows.Forms.MessageBox.Show(exception1.Message);
 						ProjectData.ClearProjectError();
 					}
 				}

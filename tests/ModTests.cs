@@ -26,7 +26,11 @@ namespace PwsUpServ {
 		[Fact]
 		public void MainClosesEachNamedProgram() {
 			Process a = StartProgram("pwsTestA"), b = StartProgram("pwsTestB");
-			Mod_PWS更新管理員.Main(new[] { "pwsTestA", "pwsTestB", "pwsTestNone" });
+			// Given twice, pwsTestA is gone at its second close, which a message box reports.
+			Timer timer = new Timer { Interval = 200, Enabled = true };
+			timer.Tick += (sender, e) => Application.OpenForms[0].Close();
+			Mod_PWS更新管理員.Main(new[] { "pwsTestA", "pwsTestB", "pwsTestA", "pwsTestNone" });
+			timer.Dispose();
 			Assert.True(a.HasExited && b.HasExited);
 		}
 
