@@ -11,29 +11,27 @@ namespace PwsUpServ {
 		/// when none matches.
 		/// </summary>
 		public static int ShowProcess(string ExeName) {
-			int int1;
+			int processID;
 			Process[] processArray = Process.GetProcesses();
-			int num = 0;
+			int firstIndex = 0;
 			checked {
-				int num1 = (int)processArray.Length - 1;
-				int num2 = num;
+				int lastIndex = (int)processArray.Length - 1;
+				int index = firstIndex;
 				while (true) {
-					int num3 = num2;
-					int num4 = num1;
-					if (num3 > num4) {
-						int1 = 0;
+					if (index > lastIndex) {
+						processID = 0;
 						break;
 					} else {
-						Process process = processArray[num2];
+						Process process = processArray[index];
 						if (Operators.CompareString(process.ProcessName, ExeName, false) != 0) {
-							num2++;
+							index++;
 						} else {
-							int1 = process.Id;
+							processID = process.Id;
 							break;
 						}
 					}
 				}
-				return int1;
+				return processID;
 			}
 		}
 
