@@ -49,8 +49,7 @@ namespace PwsUpServ {
 					}
 					catch (Exception exception){
 						ProjectData.SetProjectError(exception);
-						Exception exception1 = exception;
-						System.Windows.Forms.MessageBox.Show(exception1.Message);
+						System.Windows.Forms.MessageBox.Show(exception.Message);
 						ProjectData.ClearProjectError();
 					}
 				}
